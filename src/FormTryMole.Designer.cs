@@ -87,7 +87,6 @@ namespace Trymole
             // 
             // textboxPath
             // 
-            this.textboxPath.AcceptsReturn = true;
             this.textboxPath.AcceptsTab = true;
             this.textboxPath.AllowDrop = true;
             this.textboxPath.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;

@@ -23,8 +23,6 @@ namespace Trymole
         string placeHolder = "Chemin de la base de données access...";
         public FormTryMole()
         {
-            // The designer leaves textboxPath with Multiline and AcceptsReturn set, so a typed
-            // Enter becomes part of the path text rather than a press of the accept button.
             InitializeComponent();
             openFileDialog.Filter += "Access files (*.mdb;*.accdb)|*.mdb;*.accdb|All files (*.*)|*.*";
             Application.ApplicationExit += new EventHandler(this.OnApplicationExit);

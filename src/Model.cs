@@ -41,14 +41,14 @@ namespace Trymole{
             public static int ODBC_REMOVE_SYS_DSN = 6; // Remove system data source
         }
         #region server side
-        [DllImport("ODBCCP32.dll")]//appel de la dll système pour ODBC
+        [DllImport("ODBCCP32.dll", EntryPoint = "SQLConfigDataSourceW", CharSet = CharSet.Unicode)]//appel de la dll système pour ODBC
         private static extern bool SQLConfigDataSource(IntPtr hwndParent,int fRequest,string lpszDriver, string lpszAttributes);
         [DllImport("odbc32.dll")]//appel de la dll système pour ODBC
-        public static extern int SQLDataSources(int EnvHandle, int Direction,StringBuilder ServerName, int ServerNameBufferLenIn,
+        public static extern int SQLDataSources(IntPtr EnvHandle, int Direction,StringBuilder ServerName, int ServerNameBufferLenIn,
                                                  ref int ServerNameBufferLenOut,StringBuilder Driver, int DriverBufferLenIn,
                                                 ref int DriverBufferLenOut);
         [DllImport("odbc32.dll")]//appel de la dll système pour ODBC
-        public static extern int SQLAllocEnv(ref int EnvHandle);
+        public static extern int SQLAllocEnv(ref IntPtr EnvHandle);
 
         #endregion
         #region client side methods
@@ -96,7 +96,7 @@ namespace Trymole{
         public static IDictionary<string,string> getAllODBCsources()
         {
             IDictionary<string, string> liste = null;   
-            int envHandle=0;
+            IntPtr envHandle=IntPtr.Zero;
             // allocate an environment handle             
             if (SQLAllocEnv(ref envHandle) != -1)//si réussi
             {
