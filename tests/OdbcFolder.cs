@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using Trymole;
 
 namespace Garrotix.Tests
 {
@@ -15,11 +16,10 @@ namespace Garrotix.Tests
 
         public OdbcFolder()
         {
-            const string access = "Microsoft Access Driver (*.mdb, *.accdb)";
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "odbcinst.ini"),
-                              "[" + access + "]\nSetup = " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "access-setup.so") + "\n");
-            File.WriteAllText(OdbcIni, "[ventes]\nDriver = " + access + "\nDBQ = /data/ventes.accdb\n\n"
+                              "[" + Model.AccessDriver + "]\nSetup = " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "access-setup.so") + "\n");
+            File.WriteAllText(OdbcIni, "[ventes]\nDriver = " + Model.AccessDriver + "\nDBQ = /data/ventes.accdb\n\n"
                                      + "[stock]\nDriver = Pilote absent\nDBQ = /data/stock.mdb\n");
             Environment.SetEnvironmentVariable("ODBCSYSINI", folder);
         }
