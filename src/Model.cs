@@ -49,6 +49,8 @@ namespace Trymole{
                                                 ref int DriverBufferLenOut);
         [DllImport("odbc32.dll")]//appel de la dll système pour ODBC
         public static extern int SQLAllocEnv(ref IntPtr EnvHandle);
+        [DllImport("odbc32.dll")]//appel de la dll système pour ODBC
+        public static extern int SQLFreeEnv(IntPtr EnvHandle);
 
         #endregion
         #region client side methods
@@ -117,6 +119,7 @@ namespace Trymole{
                     lastRequest = SQLDataSources(envHandle, SQL_FETCH_NEXT, serverName, serverName.Capacity,ref ServerNameLength
                                                 ,driverName,driverName.Capacity,ref DriverNameLength);//récup de la source suivante
                 }
+                SQLFreeEnv(envHandle);//libère le handle d'environnement
             }
             return liste;//retourne la liste de tuple <nom sources,driver>
         }
