@@ -18,7 +18,7 @@ namespace Trymole
         /// </summary>
         private bool isPlaceholder;
 
-        private string defaultDriver = "Microsoft Access Driver (*.mdb, *.accdb)";
+        private string defaultDriver = Model.AccessDriver;
         private string defaultDSN = "connectionPos";
         string placeHolder = "Chemin de la base de données access...";
         public FormTryMole()
@@ -129,7 +129,7 @@ namespace Trymole
 			    case DialogResult.Yes:
 				    // Only the Yes answer touches ODBC; No and Cancel both leave everything
 				    // unchanged.
-				    if (Model.AddDataSource(dsn, path,"Microsoft Access Driver (*.mdb, *.accdb)"))//si l'ajoute réussi
+				    if (Model.AddDataSource(dsn, path,defaultDriver))//si l'ajoute réussi
 				    {
 					    labelResult.ForeColor= System.Drawing.Color.Blue;
 					    labelResult.Text = "La source de données a été ajoutée avec succès.";
