@@ -34,7 +34,7 @@ namespace Trymole
             this.buttonValide = new System.Windows.Forms.Button();
             this.textboxPath = new System.Windows.Forms.TextBox();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.linkLabelDSN = new System.Windows.Forms.LinkLabel();
             this.comboBoxDSN = new System.Windows.Forms.ComboBox();
             this.SuspendLayout();
             // 
@@ -110,16 +110,16 @@ namespace Trymole
             // 
             this.openFileDialog.FileName = "openFileDialog";
             // 
-            // linkLabel1
+            // linkLabelDSN
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(15, 29);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(13, 13);
-            this.linkLabel1.TabIndex = 7;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "+";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkLabelDSN.AutoSize = true;
+            this.linkLabelDSN.Location = new System.Drawing.Point(15, 29);
+            this.linkLabelDSN.Name = "linkLabelDSN";
+            this.linkLabelDSN.Size = new System.Drawing.Size(13, 13);
+            this.linkLabelDSN.TabIndex = 7;
+            this.linkLabelDSN.TabStop = true;
+            this.linkLabelDSN.Text = "+";
+            this.linkLabelDSN.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelDSN_LinkClicked);
             // 
             // comboBoxDSN
             // 
@@ -142,7 +142,7 @@ namespace Trymole
             this.CancelButton = this.buttonFermer;
             this.ClientSize = new System.Drawing.Size(544, 195);
             this.Controls.Add(this.comboBoxDSN);
-            this.Controls.Add(this.linkLabel1);
+            this.Controls.Add(this.linkLabelDSN);
             this.Controls.Add(this.buttonValide);
             this.Controls.Add(this.buttonFermer);
             this.Controls.Add(this.labelResult);
@@ -168,6 +168,6 @@ namespace Trymole
         private System.Windows.Forms.TextBox textboxPath;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.ComboBox comboBoxDSN;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel linkLabelDSN;
     }
 }

@@ -186,7 +186,7 @@ namespace Trymole
             
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelDSN_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             comboBoxDSN.Visible = !comboBoxDSN.Visible; 
         }
