@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.Collections.Generic;
-using Trymole;
 
 namespace Trymole
 {
